@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LookAt : MonoBehaviour
+{
+	public GameObject look;
+
+	private void Update()
+	{
+		base.transform.LookAt(look.transform.position);
+	}
+}
