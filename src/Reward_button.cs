@@ -93,6 +93,6 @@ public class Reward_button : MonoBehaviour {
 		DailyReward_Screen.SetActive (false);
 		Reward_Claim.SetActive (false);
 		// Runs after the coins are saved, so the display reads the new total.
-		score_Label_Awake.score_Ref.Awake ();
+		score_Label_Awake.score_Ref.Present_Score ();
 	}
 }
