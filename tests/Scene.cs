@@ -1,10 +1,13 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Builds the objects a scene would hold, and reads what the scripts left on them.
+// Builds the objects a scene would hold, plays the player's part, and reads what the scripts left.
 static class Scene
 {
     public static GameObject Obj(string name = "obj", bool active = true, string tag = "Untagged")
@@ -34,4 +37,72 @@ static class Scene
     public static string Text(GameObject label) => label.GetComponent<UILabel>().text;
 
     public static int[] Shown(GameObject[] set) => Enumerable.Range(0, set.Length).Where(i => set[i].activeSelf).ToArray();
+
+    // A zombie as a level places it: tagged "Zom", with the Animator the scripts play.
+    public static GameObject Zombie(string name = "zombie", bool active = true, float x = 0)
+    {
+        GameObject zombie = Obj(name, active, "Zom");
+        zombie.AddComponent<Animator>();
+        zombie.transform.position = new Vector3(x, 0, 10);
+        return zombie;
+    }
+
+    public static GameObject[] Zombies(int count, bool active = true)
+    {
+        return Enumerable.Range(0, count).Select(i => Zombie("zombie" + i, active, i)).ToArray();
+    }
+
+    // The level scene's own parts: the level opener with 30 players and areas, and the complete screen.
+    public static Level_Cmp_script LevelScene(int level)
+    {
+        PlayerPrefs.SetInt("Lvl", level);
+        Main_Lel_Open_script open = Add<Main_Lel_Open_script>("levels");
+        open.Player = Objs(30, false);
+        open.Playerarea = Objs(30, false);
+        open.Player_area = Obj("Player_area", false);
+        Level_Cmp_script cmp = Add<Level_Cmp_script>("complete");
+        cmp.mission_Coins_label = Label();
+        cmp.kills_zom = Label();
+        cmp.headshots = Label();
+        cmp.Total = Label();
+        cmp.Level_cmp_screen = Obj("complete screen", false);
+        cmp.Cf = Obj("cf");
+        cmp.hero1 = Obj("hero1");
+        return cmp;
+    }
+
+    // Runs frames for that long as the player: each live zombie clone, and each target once it shows,
+    // is shot a second after it appears, up to limit shots. Returns the shots fired.
+    public static int Hunt(float seconds, int limit = int.MaxValue, params GameObject[] targets)
+    {
+        var seen = new Dictionary<GameObject, float>(ReferenceEqualityComparer.Instance);
+        int shots = 0;
+        for (int frame = 0; frame < Math.Round(seconds / 0.02f); frame++)
+        {
+            Engine.Step();
+            foreach (GameObject obj in Engine.objects.ToArray())
+            {
+                bool prey = obj.tag == "Zom" && obj.name.EndsWith("(Clone)") || targets.Contains(obj);
+                if (!obj.activeSelf || !prey || seen.TryAdd(obj, Time.time)) continue;
+                if (Time.time - seen[obj] >= 1f && shots < limit)
+                {
+                    Object.Destroy(obj);
+                    shots++;
+                }
+            }
+        }
+        return shots;
+    }
+
+    // The level is complete with these figures, credited once even after more frames.
+    public static void AssertComplete(Level_Cmp_script cmp, int coins, int kills)
+    {
+        Engine.Run(3);
+        Assert.True(cmp.Level_cmp_screen.activeSelf);
+        Assert.Equal(coins, PlayerPrefs.GetInt("Mission_Coins"));
+        Assert.Equal(kills, PlayerPrefs.GetInt("Kills"));
+        Assert.Equal(coins.ToString(), Text(cmp.mission_Coins_label));
+        Assert.Equal(1, PlayerPrefs.GetInt("Diamond"));
+        Assert.Equal(5, PlayerPrefs.GetInt("Silver_Coins"));
+    }
 }

@@ -2,6 +2,9 @@
 // Each frame: Awake, Start, advance time and run due Invokes, Update, LateUpdate, then any level load.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Tests")]
 
 namespace UnityEngine
 {
