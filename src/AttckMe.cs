@@ -16,6 +16,7 @@ public class AttckMe : MonoBehaviour {
 	bool B;
 	bool C;
 	bool Once;
+	bool l;
 	int i = 0;
 	int j = 0;
 	int k = 0;
@@ -86,8 +87,9 @@ public class AttckMe : MonoBehaviour {
 			// caps i, j and k at 2.
 			if(x==3 && y==3 && z==3)
 			{
-			if(makegob1==null && makegob2==null && makegob3==null)
+			if(makegob1==null && makegob2==null && makegob3==null && !l)
 		     	{          
+			    l = true;
 		     	gameObject.transform.eulerAngles=new Vector3(0f,5f,0f);
 			    Invoke ("TurnGo", 0f);
 			    }

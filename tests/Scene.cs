@@ -52,6 +52,27 @@ static class Scene
         return Enumerable.Range(0, count).Select(i => Zombie("zombie" + i, active, i)).ToArray();
     }
 
+    // The player as the levels hold it: tagged "Player", with the controller parts, a camera, and a
+    // LevOnePlayer with its WaypointMover (off until a script walks the player).
+    public static GameObject Player()
+    {
+        GameObject player = Obj("player", true, "Player");
+        player.AddComponent<Animator>();
+        player.AddComponent<CharacterController>();
+        player.AddComponent<vp_FPController>();
+        player.AddComponent<vp_FPInput>();
+        player.AddComponent<vp_FPWeaponHandler>();
+        player.AddComponent<vp_FPPlayerEventHandler>();
+        player.AddComponent<vp_SimpleCrosshair>();
+        player.AddComponent<vp_FPPlayerDamageHandler>();
+        player.AddComponent<WaypointMover>().enabled = false;
+        LevOnePlayer walk = player.AddComponent<LevOnePlayer>();
+        walk.FpsCamera = Obj("camera");
+        walk.FpsCamera.AddComponent<vp_FPCamera>();
+        walk.FpsCamera.AddComponent<Animator>().enabled = false;
+        return player;
+    }
+
     // The level scene's own parts: the level opener with 30 players and areas, and the complete screen.
     public static Level_Cmp_script LevelScene(int level)
     {

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop (no Unity counterpart): the host builds scenes with it and steps frames.
-// Each frame: Awake, Start, advance time and run due Invokes, Update, LateUpdate, then any level load.
+// Each frame: Awake, Start, advance time and run due Invokes (earliest due first), Update, LateUpdate, then any level load.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Tests")]
@@ -60,7 +61,7 @@ namespace UnityEngine
 
             now += Time.deltaTime;
             Time.time = (float)now;
-            Pending[] due = invokes.FindAll(p => p.due <= now + 1e-6).ToArray();
+            Pending[] due = invokes.FindAll(p => p.due <= now + 1e-6).OrderBy(p => p.due).ToArray();
             foreach (Pending pending in due)
             {
                 if (!invokes.Remove(pending) || pending.target.destroyed) continue;
