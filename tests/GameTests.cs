@@ -492,13 +492,19 @@ public class GameTests
         Assert.True(shot.MainGob == null);
     }
 
-    [Fact]
-    public void G12_BossShieldBar()
+    static Boss_Zom_Health_Script ShieldBar()
     {
         Boss_Zom_Health_Script bar = Add<Boss_Zom_Health_Script>();
         bar.Boss_Sheild = Objs(10);
         bar.Health_Factor = Objs(10);
         bar.Boss = Zombie("boss");
+        return bar;
+    }
+
+    [Fact]
+    public void G12_BossShieldBar()
+    {
+        Boss_Zom_Health_Script bar = ShieldBar();
         Engine.Step();
         Assert.Equal(10, Shown(bar.Health_Factor).Length);
         for (int k = 0; k < 4; k++) Object.Destroy(bar.Boss_Sheild[k]);
@@ -512,10 +518,7 @@ public class GameTests
     [Fact]
     public void G12_ShieldsDestroyedOutOfOrder()
     {
-        Boss_Zom_Health_Script bar = Add<Boss_Zom_Health_Script>();
-        bar.Boss_Sheild = Objs(10);
-        bar.Health_Factor = Objs(10);
-        bar.Boss = Zombie("boss");
+        Boss_Zom_Health_Script bar = ShieldBar();
         Object.Destroy(bar.Boss_Sheild[6]);
         Engine.Step();
         Assert.Equal(new[] { 7 }, Shown(bar.Health_Factor));
