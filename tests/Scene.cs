@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -36,7 +37,7 @@ static class Scene
 
     public static string Text(GameObject label) => label.GetComponent<UILabel>().text;
 
-    public static int[] Shown(GameObject[] set) => Enumerable.Range(0, set.Length).Where(i => set[i].activeSelf).ToArray();
+    public static int[] Shown(GameObject[] set) => Enumerable.Range(0, set.Length).Where(i => set[i] != null && set[i].activeSelf).ToArray();
 
     // A zombie as a level places it: tagged "Zom", with the Animator the scripts play.
     public static GameObject Zombie(string name = "zombie", bool active = true, float x = 0)
@@ -71,6 +72,22 @@ static class Scene
         walk.FpsCamera.AddComponent<vp_FPCamera>();
         walk.FpsCamera.AddComponent<Animator>().enabled = false;
         return player;
+    }
+
+    // Links each public GameObject field the script leaves empty to an object of that name, with the parts
+    // the scripts switch (Animator and AudioSource off, an Animation), as the scene's inspector would.
+    public static T Fill<T>(T script) where T : Component
+    {
+        foreach (FieldInfo field in typeof(T).GetFields())
+        {
+            if (field.FieldType != typeof(GameObject) || field.GetValue(script) != null) continue;
+            GameObject obj = Obj(field.Name);
+            obj.AddComponent<Animator>().enabled = false;
+            obj.AddComponent<AudioSource>().enabled = false;
+            obj.AddComponent<Animation>();
+            field.SetValue(script, obj);
+        }
+        return script;
     }
 
     // The level scene's own parts: the level opener with 30 players and areas, and the complete screen.
