@@ -507,9 +507,12 @@ public class GameTests
         Boss_Zom_Health_Script bar = ShieldBar();
         Engine.Step();
         Assert.Equal(10, Shown(bar.Health_Factor).Length);
-        for (int k = 0; k < 4; k++) Object.Destroy(bar.Boss_Sheild[k]);
-        Engine.Step();
-        Assert.Equal(new[] { 4 }, Shown(bar.Health_Factor));
+        for (int k = 0; k < 9; k++)
+        {
+            Object.Destroy(bar.Boss_Sheild[k]);
+            Engine.Step();
+            Assert.Equal(new[] { k + 1 }, Shown(bar.Health_Factor));
+        }
         Object.Destroy(bar.Boss_Sheild[9]);
         Engine.Step();
         Assert.Empty(Shown(bar.Health_Factor));

@@ -176,7 +176,9 @@ public class LevelTests
         Assert.True(sitting[0].activeSelf);
         Hunt(3, 1, sitting);
         l2.trigger2.SendMessage("OnTriggerEnter", body);
-        Assert.True(sitting[1].activeSelf);
+        Assert.True(sitting[1].activeSelf && player.GetComponent<WaypointMover>().enabled);
+        Engine.Run(1.7f);
+        Assert.False(player.GetComponent<WaypointMover>().enabled);
         Hunt(3, 1, sitting);
         Assert.True(l2.trigger1 == null && sitting[2].activeSelf);
         LastKill(cmp, 10, 2, sitting);
