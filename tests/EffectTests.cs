@@ -136,19 +136,15 @@ public class EffectTests
         viewport.fullSize = 2;
         Engine.Step();
         Rect rect = viewport.GetComponent<Camera>().rect;
-        Assert.Equal(new[] { 0.275f, 0.25f, 0.45f, 0.5f }, new[] { rect.x, rect.y, rect.width, rect.height }, new Close());
+        Assert.Equal(0.275f, rect.x, 4);
+        Assert.Equal(0.25f, rect.y, 4);
+        Assert.Equal(0.45f, rect.width, 4);
+        Assert.Equal(0.5f, rect.height, 4);
         Assert.Equal(1f, viewport.GetComponent<Camera>().orthographicSize, 4);
 
         viewport.bottomRight.position = new Vector3(4, 0, 0);
         Engine.Step();
         Assert.Equal(0.25f, viewport.GetComponent<Camera>().rect.height, 4);
         Assert.Equal(0.5f, viewport.GetComponent<Camera>().orthographicSize, 4);
-    }
-
-    class Close : System.Collections.Generic.IEqualityComparer<float>
-    {
-        public bool Equals(float a, float b) => Math.Abs(a - b) < 1e-4f;
-
-        public int GetHashCode(float value) => 0;
     }
 }

@@ -11,8 +11,6 @@ public class GameTests
         Engine.Reset();
     }
 
-    static bool InState(GameObject obj, string state) => obj.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(state);
-
     [Fact]
     public void G1_LevelStart()
     {

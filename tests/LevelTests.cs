@@ -11,8 +11,6 @@ public class LevelTests
         Engine.Reset();
     }
 
-    static bool InState(GameObject obj, string state) => obj.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(state);
-
     static AttckMe Level1()
     {
         GameObject player = Player();

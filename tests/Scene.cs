@@ -35,6 +35,8 @@ static class Scene
         return obj;
     }
 
+    public static bool InState(GameObject obj, string state) => obj.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(state);
+
     public static string Text(GameObject label) => label.GetComponent<UILabel>().text;
 
     public static int[] Shown(GameObject[] set) => Enumerable.Range(0, set.Length).Where(i => set[i] != null && set[i].activeSelf).ToArray();
