@@ -14,7 +14,8 @@ public class AttckMe : MonoBehaviour {
 	public GameObject door;
 	bool A;
 	bool B;
-	bool C;
+	// Zom3's first spawn is Start's, at 5 s: WaitUpdate, which runs from 3 s, leaves it to that.
+	bool C = true;
 	bool Once;
 	bool l;
 	int i = 0;
@@ -156,6 +157,7 @@ public class AttckMe : MonoBehaviour {
 		}
 		if(makegob2==null && !B)
 		{
+			B=true;
 			if(j<2)
 			{
 				j++;
@@ -164,6 +166,7 @@ public class AttckMe : MonoBehaviour {
 		}
 		if(makegob3==null && !C)
 		{
+			C=true;
 			if(k<2)
 			{
 				k++;

@@ -78,6 +78,26 @@ public class LevelTests
     }
 
     [Fact]
+    public void L1_EachTypeComesBackOnceAtATime()
+    {
+        LevelScene(1);
+        AttckMe level = Level1();
+        Engine.Run(4.9f);
+        Assert.Null(level.makegob3);
+        Engine.Run(0.2f);
+        Assert.NotNull(level.makegob3);
+
+        // A pause leaves many WaitUpdate calls due in one frame; a zombie shot just before comes back once.
+        Time.timeScale = 0;
+        Engine.Run(1);
+        Time.timeScale = 1;
+        Engine.Run(2.98f);
+        Object.Destroy(level.makegob2);
+        Engine.Run(0.1f);
+        Assert.Equal(1, Engine.objects.Count(o => o.name == "zombie1(Clone)"));
+    }
+
+    [Fact]
     public void L15_Level15()
     {
         Level_Cmp_script cmp = LevelScene(15);
