@@ -69,7 +69,7 @@ public class Lev16script : MonoBehaviour {
     void Update() {
 
         if (Mk1 == null) {
-            if (x < 3) {
+            if (x < 3 && !IsInvoking("f1")) {
                 a = true;
                 Invoke("f1", 6f);
 
@@ -83,7 +83,7 @@ public class Lev16script : MonoBehaviour {
             }
         }
         if (Mk3 == null) {
-            if (z < 3) {
+            if (z < 3 && !IsInvoking("f3")) {
                 c = true;
                 Invoke("f3", 3f);
             }

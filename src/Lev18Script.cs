@@ -55,19 +55,19 @@ public class Lev18Script : MonoBehaviour {
     void Update() {
         if (use == true) {
             if (M1 == null) {
-                if (a < 5) {
+                if (a < 5 && !IsInvoking("E1")) {
                     x = true;
                     Invoke("E1", 2.5f);
                 }
             }
             if (M2 == null) {
-                if (b < 2) {
+                if (b < 2 && !IsInvoking("E2")) {
                     y = true;
                     Invoke("E2", 0.5f);
                 }
             }
             if (M3 == null) {
-                if (c < 3) {
+                if (c < 3 && !IsInvoking("E3")) {
                     z = true;
                     Invoke("E3", 1.1f);
                 }

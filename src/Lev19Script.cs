@@ -82,7 +82,7 @@ public class Lev19Script : MonoBehaviour {
     void Update() {
         if (Use2 == false) {
             if (M1 == null) {
-                if (i < 2) {
+                if (i < 2 && !IsInvoking("Method1")) {
                     a = true;
                     Invoke("Method1", 0.9f);
                 }
@@ -96,7 +96,7 @@ public class Lev19Script : MonoBehaviour {
             }
 
             if (M3 == null) {
-                if (k < 2) {
+                if (k < 2 && !IsInvoking("Method3")) {
                     c = true;
                     Invoke("Method3", 2.0f);
                 }
@@ -125,13 +125,13 @@ public class Lev19Script : MonoBehaviour {
         }
         if (use3 == true) {
             if (M1 == null) {
-                if (i < 4) {
+                if (i < 4 && !IsInvoking("Method4")) {
                     a = true;
                     Invoke("Method4", 2.0f);
                 }
             }
             if (M2 == null) {
-                if (j < 2) {
+                if (j < 2 && !IsInvoking("Method5")) {
                     b = true;
                     Invoke("Method5", 1.5f);
                 }

@@ -85,13 +85,13 @@ public class Lev21Script : MonoBehaviour {
     void Update() {
         if (FirstHalf == false) {
             if (Mk1 == null) {
-                if (i < 2) {
+                if (i < 2 && !IsInvoking("function1")) {
                     once = true;
                     Invoke("function1", 2.0f);
                 }
             }
             if (mk2 == null) {
-                if (j < 5) {
+                if (j < 5 && !IsInvoking("function2")) {
                     twice = true;
                     Invoke("function2", 1.0f);
                 }

@@ -241,7 +241,7 @@ public class Lev7Script : MonoBehaviour {
 
 		if (!Attack1)
 		{
-			if(gob1 == null && a < 2)
+			if(gob1 == null && a < 2 && !IsInvoking("f1"))
 			{
 
 
@@ -250,7 +250,7 @@ public class Lev7Script : MonoBehaviour {
 
 			}
 
-			if(gob2 == null && b < 2)
+			if(gob2 == null && b < 2 && !IsInvoking("f2"))
 			{
 
 
@@ -259,7 +259,7 @@ public class Lev7Script : MonoBehaviour {
 				
 			}
 			
-			if(gob3 == null && c < 2)
+			if(gob3 == null && c < 2 && !IsInvoking("f3"))
 			{
 
 
@@ -292,7 +292,7 @@ public class Lev7Script : MonoBehaviour {
 		{
 
 
-			if(gob4 == null && a < 1)
+			if(gob4 == null && a < 1 && !IsInvoking("f4"))
 			{
 				
 				
@@ -301,7 +301,7 @@ public class Lev7Script : MonoBehaviour {
 				
 			}
 			
-			if(gob5 == null && b < 1)
+			if(gob5 == null && b < 1 && !IsInvoking("f5"))
 			{
 				
 				
@@ -310,7 +310,7 @@ public class Lev7Script : MonoBehaviour {
 				
 			}
 			
-			if(gob6 == null && c < 1)
+			if(gob6 == null && c < 1 && !IsInvoking("f6"))
 			{
 				
 				

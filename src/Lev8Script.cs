@@ -513,7 +513,7 @@ public class Lev8Script : MonoBehaviour {
 
 		if (LiftOpen && !Attack2)
 		{
-            if (g1 == null && X1 < 2)
+            if (g1 == null && X1 < 2 && !IsInvoking("F1"))
             {
 
                 a = true;
@@ -521,7 +521,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g2 == null && X2 < 2)
+            if (g2 == null && X2 < 2 && !IsInvoking("F2"))
             {
 
 
@@ -530,7 +530,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g3 == null && X3 < 2)
+            if (g3 == null && X3 < 2 && !IsInvoking("F3"))
             {
 
 
@@ -539,7 +539,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g4 == null && X4 < 2)
+            if (g4 == null && X4 < 2 && !IsInvoking("F4"))
             {
 
 
@@ -548,7 +548,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g5 == null && X5 < 2)
+            if (g5 == null && X5 < 2 && !IsInvoking("F5"))
             {
 
                 e = true;
@@ -556,7 +556,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g6 == null && X6 < 2)
+            if (g6 == null && X6 < 2 && !IsInvoking("F6"))
             {
 
                 f = true;
@@ -564,7 +564,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g7 == null && X7 < 2)
+            if (g7 == null && X7 < 2 && !IsInvoking("F7"))
             {
 
                 g = true;
@@ -589,7 +589,7 @@ public class Lev8Script : MonoBehaviour {
 
 		
 
-		if(Lift.transform.position.y == 32.96f && !Conv)
+		if(Mathf.Abs(Lift.transform.position.y - 32.96f) < 0.01f && !Conv)
 		{
 
 
@@ -620,7 +620,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g9 == null && X2 < 2)
+            if (g9 == null && X2 < 2 && !IsInvoking("F9"))
             {
 
 
@@ -629,7 +629,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g10 == null && X3 < 2)
+            if (g10 == null && X3 < 2 && !IsInvoking("F10"))
             {
 
 
@@ -638,7 +638,7 @@ public class Lev8Script : MonoBehaviour {
 
             }
 
-            if (g11 == null && X4 < 2)
+            if (g11 == null && X4 < 2 && !IsInvoking("F11"))
             {
 
 

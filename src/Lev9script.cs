@@ -154,7 +154,7 @@ public class Lev9script : MonoBehaviour {
 
     void Update () {
 	
-		if(MakeGob1 == null && u < 4)
+		if(MakeGob1 == null && u < 4 && !IsInvoking("Zom1"))
 		{
 
 			
@@ -167,7 +167,7 @@ public class Lev9script : MonoBehaviour {
 
 
 
-		if(MakeGob2 == null && v < 4)
+		if(MakeGob2 == null && v < 4 && !IsInvoking("Zom2"))
 		{
 			
 			Invoke("Zom2", Wait);

@@ -76,19 +76,19 @@ private int j;
 	// Update is called once per frame
 	void Update () {
 
-		if(mk1 == null && i <2){
+		if(mk1 == null && i <2 && !IsInvoking("f1")){
 			a = true;
 			Invoke("f1",3f);
 		}
-		if(mk2 == null && j <2){
+		if(mk2 == null && j <2 && !IsInvoking("f2")){
 			b = true;
 			Invoke("f2",1f);
 		}
-		if(mk3 == null && k <2){
+		if(mk3 == null && k <2 && !IsInvoking("f3")){
 			c = true;
 			Invoke("f3",2f);
 		}
-		if(mk4 == null && l <2){
+		if(mk4 == null && l <2 && !IsInvoking("f4")){
 			d = true;
 			Invoke("f4",5f);
 		}

@@ -132,6 +132,17 @@ public class LevelTests
         Assert.Equal(1, Hunt(seconds, 1, targets));
     }
 
+    // Shoots the lane's zombie the moment it is there: the lane sends the next one only after its delay.
+    static void ShotAtOnce(float seconds, float delay, params string[] lane)
+    {
+        Engine.Run(seconds);
+        GameObject zombie = GameObject.Find(lane[0]);
+        Assert.NotNull(zombie);
+        Object.Destroy(zombie);
+        Engine.Run(delay - 0.1f);
+        Assert.All(lane, name => Assert.Null(GameObject.Find(name)));
+    }
+
     [Fact]
     public void L1_OpeningCutScene()
     {
@@ -283,15 +294,16 @@ public class LevelTests
         (level.zom7, level.zom8, level.zom9, level.zom10, level.zom11) = (z[6], z[7], z[8], z[9], z[10]);
         level.zom12 = Zombie("boss", false);
         Fill(level);
-        Assert.Equal(14, Hunt(35));
+        ShotAtOnce(4.6f, 3, "zombie4(Clone)");
+        Assert.Equal(13, Hunt(56));
         Assert.True(level.Lift.GetComponent<Animator>().enabled);
         Assert.True(level.DummyLeftDoor.activeSelf && !level.LeftDoor.activeSelf);
         Assert.False(level.PlayerMain.GetComponent<vp_FPInput>().enabled);
-        level.Lift.transform.position = new Vector3(0, 32.96f, 0);
+        level.Lift.transform.position = new Vector3(0, 32.9599f, 0);
         Engine.Run(2);
         Assert.True(level.LeftDoor.activeSelf && !level.DummyLeftDoor.activeSelf);
         Assert.True(level.PlayerMain.GetComponent<vp_FPInput>().enabled);
-        Assert.Equal(8, Hunt(19));
+        Assert.Equal(8, Hunt(33));
         Assert.False(level.zom12.activeSelf);
         Engine.Run(5);
         Assert.True(level.zom12.activeSelf);
@@ -319,9 +331,9 @@ public class LevelTests
     {
         Level_Cmp_script cmp = LevelScene(9);
         Lev9script level = Level9(out _);
-        Engine.Run(2);
+        ShotAtOnce(2.1f, 2, "zombie(Clone)");
         Assert.True(level.DoorLeft.GetComponent<Animator>().enabled);
-        LastKill(cmp, 40, 9, level.ZombieTumor);
+        LastKill(cmp, 40, 8, level.ZombieTumor);
         Assert.True(level.DoorRight.GetComponent<Animator>().enabled);
         AssertComplete(cmp, 150, 9);
     }
@@ -331,7 +343,7 @@ public class LevelTests
     {
         LevelScene(9);
         Lev9script level = Level9(out TumorZomScript tumour);
-        Assert.Equal(2, Hunt(5.5f));
+        Assert.Equal(2, Hunt(8.5f));
         Assert.True(level.ZombieTumor.activeSelf && level.Doorstraight.GetComponent<Animator>().enabled);
         Hunt(10);
         Assert.True(InState(level.ZombieTumor, "Throw"));
@@ -358,7 +370,8 @@ public class LevelTests
         GameObject[] z = Zombies(3);
         (level.Zo1, level.Zo2, level.Zo3) = (z[0], z[1], z[2]);
         level.Finalzom = Zombies(5, false);
-        Assert.Equal(9, Hunt(10));
+        ShotAtOnce(6.1f, 6, "zombie0(Clone)");
+        Assert.Equal(8, Hunt(10));
         Engine.Run(3);
         Assert.True(player.GetComponent<WaypointMover>().enabled);
         Engine.Run(2.5f);
@@ -428,11 +441,37 @@ public class LevelTests
         Assert.True(cut.Zomb.activeSelf && cut.Cutseen_Camera.activeSelf && !player.activeSelf);
         Engine.Run(5);
         Assert.True(level.enabled && player.activeSelf && !cut.Zomb.activeSelf);
-        Assert.Equal(6, Hunt(4));
+        Assert.Equal(6, Hunt(7));
         Engine.Run(2.1f);
         Assert.True(player.GetComponent<WaypointMover>().enabled);
         LastKill(cmp, 30, 6);
         AssertComplete(cmp, 300, 12);
+    }
+
+    [Fact]
+    public void L7_L18_L19_L21_ShotZombieComesBackAfterItsDelay()
+    {
+        Lev7Script level7 = Add<Lev7Script>();
+        GameObject[] z = Zombies(6);
+        (level7.zom1, level7.zom2, level7.zom3, level7.zom4, level7.zom5, level7.zom6) = (z[0], z[1], z[2], z[3], z[4], z[5]);
+        ShotAtOnce(4.6f, 2.5f, "zombie0(Clone)");
+
+        Engine.Reset();
+        Player();
+        Lev18Script level18 = Add<Lev18Script>();
+        z = Zombies(3);
+        (level18.Enim1, level18.Enim2, level18.Enim3) = (z[0], z[1], z[2]);
+        ShotAtOnce(12, 2.5f, "zombie0(Clone)");
+
+        Engine.Reset();
+        Lev19Script level19 = Add<Lev19Script>();
+        z = Zombies(6);
+        (level19.z1, level19.z2, level19.z3, level19.z4, level19.z5, level19.z6) = (z[0], z[1], z[2], z[3], z[4], z[5]);
+        ShotAtOnce(1, 0.9f, "zombie0(Clone)");
+
+        Engine.Reset();
+        Fill(Add<Lev21Script>());
+        ShotAtOnce(2.1f, 2, "Zb1(Clone)", "Zb2(Clone)");
     }
 
     static Lev20Script Level20()
@@ -587,7 +626,8 @@ public class LevelTests
         lev26Script level = Add<lev26Script>();
         GameObject[] z = Zombies(4);
         (level.Zomb1, level.zomb2, level.zomb3, level.zomb4) = (z[0], z[1], z[2], z[3]);
-        LastKill(cmp, 20, 8);
+        ShotAtOnce(3.1f, 3, "zombie0(Clone)");
+        LastKill(cmp, 20, 7);
         AssertComplete(cmp, 1200, 8);
     }
 

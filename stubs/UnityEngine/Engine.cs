@@ -33,6 +33,11 @@ namespace UnityEngine
             invokes.Add(new Pending { target = target, method = method, due = now + delay });
         }
 
+        internal static bool Scheduled(MonoBehaviour target, string method)
+        {
+            return invokes.Exists(p => ReferenceEquals(p.target, target) && p.method == method);
+        }
+
         static IEnumerable<MonoBehaviour> Behaviours(GameObject[] scene)
         {
             foreach (GameObject obj in scene)

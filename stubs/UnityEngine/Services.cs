@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's static services: Time, PlayerPrefs (in memory), Application, Random, Screen and Debug.
+// Stand-in for the Unity engine's static services: Time, PlayerPrefs (in memory), Application, Random, Mathf, Screen and Debug.
 using System;
 using System.Collections.Generic;
 
@@ -53,6 +53,11 @@ namespace UnityEngine
         internal static System.Random source = new System.Random();
 
         public static int Range(int min, int max) => source.Next(min, max);
+    }
+
+    public static class Mathf
+    {
+        public static float Abs(float f) => Math.Abs(f);
     }
 
     public static class Screen
