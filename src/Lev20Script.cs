@@ -122,6 +122,11 @@ public class Lev20Script : MonoBehaviour {
         use4 = true;
     }
 
+    // A wave starts only when every zombie of the one before is gone, so no slot's zombie is overwritten.
+    bool Clear() {
+        return Fm1 == null && Fm2 == null && Fm3 == null && Fm4 == null && Fm5 == null && Fm6 == null && Fm7 == null && Fm8 == null;
+    }
+
     void Update() {
         if (use == false) {
             if (Fm1 == null) {
@@ -214,7 +219,7 @@ public class Lev20Script : MonoBehaviour {
                 Invoke("manual", 21f);
             }
             if (use4 == true) {
-                if (Fm8 == null) {
+                if (Clear()) {
                     if (use3 == false) {
                         use3 = true;
                         AttckAll();
@@ -225,19 +230,19 @@ public class Lev20Script : MonoBehaviour {
 
         }
         if (use5 == true) {
-            if (Fm8 == null) {
+            if (Clear()) {
                 AttckAll2();
                 use5 = false;
             }
         }
         if (use6 == true) {
-            if (Fm8 == null) {
+            if (Clear()) {
                 AttckAll3();
                 use6 = false;
             }
         }
         if (End == 1) {
-            if (Fm8 == null) {
+            if (Clear()) {
                 AttckAll3();
                 End = 2;
             }
@@ -257,7 +262,7 @@ public class Lev20Script : MonoBehaviour {
     }
     void Result() {
         PlayerPrefs.SetInt("Mission_Coins", 450);
-        PlayerPrefs.SetInt("Kills", 42);
+        PlayerPrefs.SetInt("Kills", 48);
         Level_Cmp_script.levelcmp_ref.Display_Scrore();
     }
 }

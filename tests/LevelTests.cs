@@ -490,7 +490,7 @@ public class LevelTests
         Level_Cmp_script cmp = LevelScene(20);
         Level20();
         LastKill(cmp, 150, 48);
-        AssertComplete(cmp, 450, 42);
+        AssertComplete(cmp, 450, 48);
     }
 
     static int[] OpenDoors(Lev20Script level) => Enumerable.Range(0, 8).Where(i => level.Doors[i].GetComponent<Animator>().enabled).ToArray();
@@ -508,12 +508,16 @@ public class LevelTests
         Assert.Equal(8, OpenDoors(level).Length);
         Engine.Run(22);
         Assert.Equal(8, Clones());
-        Assert.Equal(8, Hunt(2));
+        // The next wave waits for all eight, not only for the last one sent.
+        Object.Destroy(GameObject.Find("zombie7(Clone)"));
+        Engine.Run(21);
+        Assert.Equal(7, Clones());
+        Assert.Equal(7, Hunt(2));
         Engine.Run(21);
         Assert.Equal(8, Clones());
         Assert.False(Complete(cmp));
         Hunt(60);
-        AssertComplete(cmp, 450, 42);
+        AssertComplete(cmp, 450, 48);
     }
 
     [Fact]
