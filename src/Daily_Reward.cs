@@ -18,7 +18,8 @@ public class Daily_Reward : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        if (PlayerPrefs.GetInt("Time") == 0)
+        // A streak that ended after the seventh reward starts over on a later day, not on the same one.
+        if (PlayerPrefs.GetInt("Time") == 0 && (PlayerPrefs.GetInt("Day") != DateTime.UtcNow.Day || PlayerPrefs.GetInt("Month") != DateTime.UtcNow.Month))
         {
             PlayerPrefs.SetInt("Time", 1);
             olddate = DateTime.UtcNow;

@@ -38,7 +38,8 @@ public class L2Script : MonoBehaviour
     bool wait;
     bool wait1;
     bool wait2;
-    bool use1;
+    // Start has queued the first spawn, so Update waits for it.
+    bool use1 = true;
     bool use2;
     bool l;
     // Update is called once per frame

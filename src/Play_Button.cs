@@ -26,8 +26,8 @@ public class Play_Button : MonoBehaviour {
 		}
 		label.GetComponent<UILabel> ().text = PlayerPrefs.GetInt ("current_Val").ToString();
 		PlayerPrefs.SetInt ("Lvl",PlayerPrefs.GetInt ("current_Val"));
-		// After a step down there is a higher level to go back to.
-		Rightarrow.SetActive (true);
+		// The right arrow shows while there is a higher level to go back to.
+		Rightarrow.SetActive (PlayerPrefs.GetInt ("current_Val") < PlayerPrefs.GetInt ("HighestLvl"));
 
 
 		}
