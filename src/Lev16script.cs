@@ -22,21 +22,21 @@ public class Lev16script : MonoBehaviour {
         if (a == true) {
             x = x + 1;
             a = false;
-            Mk1 = (GameObject)Instantiate(Zo1, pos1, Zo1.transform.rotation);
+            Mk1 = Instantiate(Zo1, pos1, Zo1.transform.rotation);
         }
     }
     void f2() {
         if (b == true) {
             y = y + 1;
             b = false;
-            Mk2 = (GameObject)Instantiate(Zo2, pos2, Zo2.transform.rotation);
+            Mk2 = Instantiate(Zo2, pos2, Zo2.transform.rotation);
         }
     }
     void f3() {
         if (c == true) {
             z = z + 1;
             c = false;
-            Mk3 = (GameObject)Instantiate(Zo3, pos3, Zo3.transform.rotation);
+            Mk3 = Instantiate(Zo3, pos3, Zo3.transform.rotation);
         }
     }
     void Go() {

@@ -29,21 +29,21 @@ public class Lev18Script : MonoBehaviour {
         if (x == true) {
             a = a + 1;
             x = false;
-            M1 = (GameObject)Instantiate(Enim1, position1, Enim1.transform.rotation);
+            M1 = Instantiate(Enim1, position1, Enim1.transform.rotation);
         }
     }
     void E2() {
         if (y == true) {
             b = b + 1;
             y = false;
-            M2 = (GameObject)Instantiate(Enim2, position2, Enim2.transform.rotation);
+            M2 = Instantiate(Enim2, position2, Enim2.transform.rotation);
         }
     }
     void E3() {
         if (z == true) {
             c = c + 1;
             z = false;
-            M3 = (GameObject)Instantiate(Enim3, position3, Enim3.transform.rotation);
+            M3 = Instantiate(Enim3, position3, Enim3.transform.rotation);
         }
     }
     void Result() {

@@ -25,21 +25,21 @@ public class Lev19Script : MonoBehaviour {
         if (a == true) {
             a = false;
             i++;
-            M1 = (GameObject)Instantiate(z1, p1, z1.transform.rotation);
+            M1 = Instantiate(z1, p1, z1.transform.rotation);
         }
     }
     void Method2() {
         if (b == true) {
             b = false;
             j++;
-            M2 = (GameObject)Instantiate(z2, p2, z2.transform.rotation);
+            M2 = Instantiate(z2, p2, z2.transform.rotation);
         }
     }
     void Method3() {
         if (c == true) {
             c = false;
             k++;
-            M3 = (GameObject)Instantiate(z3, p3, z3.transform.rotation);
+            M3 = Instantiate(z3, p3, z3.transform.rotation);
 
         }
     }
@@ -49,11 +49,11 @@ public class Lev19Script : MonoBehaviour {
             a = false;
             if (Count == 0) {
                 Count = 1;
-                M1 = (GameObject)Instantiate(z4, p4, z4.transform.rotation);
+                M1 = Instantiate(z4, p4, z4.transform.rotation);
             }
             else {
                 Count = 0;
-                M1 = (GameObject)Instantiate(z5, p5, z5.transform.rotation);
+                M1 = Instantiate(z5, p5, z5.transform.rotation);
             }
         }
     }
@@ -62,7 +62,7 @@ public class Lev19Script : MonoBehaviour {
             j = j + 1;
             b = false;
 
-            M2 = (GameObject)Instantiate(z6, p6, z6.transform.rotation);
+            M2 = Instantiate(z6, p6, z6.transform.rotation);
         }
     }
 

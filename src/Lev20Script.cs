@@ -44,28 +44,28 @@ public class Lev20Script : MonoBehaviour {
         Invoke("atck1", 1.0f);
     }
     void atck1() {
-        Fm1 = (GameObject)Instantiate(zom1, p1, zom1.transform.rotation);
+        Fm1 = Instantiate(zom1, p1, zom1.transform.rotation);
     }
     void atck2() {
-        Fm2 = (GameObject)Instantiate(zom2, p2, zom2.transform.rotation);
+        Fm2 = Instantiate(zom2, p2, zom2.transform.rotation);
     }
     void atck3() {
-        Fm3 = (GameObject)Instantiate(zom3, p3, zom3.transform.rotation);
+        Fm3 = Instantiate(zom3, p3, zom3.transform.rotation);
     }
     void atck4() {
-        Fm4 = (GameObject)Instantiate(zom4, p4, zom4.transform.rotation);
+        Fm4 = Instantiate(zom4, p4, zom4.transform.rotation);
     }
     void atck5() {
-        Fm5 = (GameObject)Instantiate(zom5, p5, zom5.transform.rotation);
+        Fm5 = Instantiate(zom5, p5, zom5.transform.rotation);
     }
     void atck6() {
-        Fm6 = (GameObject)Instantiate(zom6, p6, zom6.transform.rotation);
+        Fm6 = Instantiate(zom6, p6, zom6.transform.rotation);
     }
     void atck7() {
-        Fm7 = (GameObject)Instantiate(zom7, p7, zom7.transform.rotation);
+        Fm7 = Instantiate(zom7, p7, zom7.transform.rotation);
     }
     void atck8() {
-        Fm8 = (GameObject)Instantiate(zom8, p8, zom8.transform.rotation);
+        Fm8 = Instantiate(zom8, p8, zom8.transform.rotation);
     }
     void AttckAll() {
         Invoke("atck1", 1.0f);

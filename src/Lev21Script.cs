@@ -29,11 +29,11 @@ public class Lev21Script : MonoBehaviour {
             i++; once = false;
             if (use1 == false) {
                 use1 = true;
-                Mk1 = (GameObject)Instantiate(Zb1, p1, Zb1.transform.rotation);
+                Mk1 = Instantiate(Zb1, p1, Zb1.transform.rotation);
             }
             else {
                 use1 = false;
-                Mk1 = (GameObject)Instantiate(Zb2, p2, Zb2.transform.rotation);
+                Mk1 = Instantiate(Zb2, p2, Zb2.transform.rotation);
             }
         }
 
@@ -43,11 +43,11 @@ public class Lev21Script : MonoBehaviour {
             j++; twice = false;
             if (use2 == false) {
                 use2 = true;
-                mk2 = (GameObject)Instantiate(Zb3, p3, Zb3.transform.rotation);
+                mk2 = Instantiate(Zb3, p3, Zb3.transform.rotation);
             }
             else {
                 use2 = false;
-                mk2 = (GameObject)Instantiate(Zb4, p4, Zb4.transform.rotation);
+                mk2 = Instantiate(Zb4, p4, Zb4.transform.rotation);
             }
         }
     }

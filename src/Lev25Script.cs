@@ -48,17 +48,17 @@ public class Lev25Script : MonoBehaviour {
 	void Zombies_Attack()
 	{
 		a = true;
-		MakeGob1 = Instantiate (zombie1, p1, zombie1.transform.rotation)as GameObject;
-		MakeGob2 = Instantiate (zombie2, p2, zombie2.transform.rotation)as GameObject;
+		MakeGob1 = Instantiate (zombie1, p1, zombie1.transform.rotation);
+		MakeGob2 = Instantiate (zombie2, p2, zombie2.transform.rotation);
 	}
 
 	 void z1()
 	{
-		MakeGob1 = Instantiate (zombie1, p1, zombie1.transform.rotation)as GameObject;
+		MakeGob1 = Instantiate (zombie1, p1, zombie1.transform.rotation);
 	}
 	void z2()
 	{
-		MakeGob2 = Instantiate (zombie2, p2, zombie2.transform.rotation)as GameObject;
+		MakeGob2 = Instantiate (zombie2, p2, zombie2.transform.rotation);
 	}
 	void Update () 
 	{

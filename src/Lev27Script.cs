@@ -25,7 +25,7 @@ public class Lev27Script : MonoBehaviour {
 		if (h1) {
 			h1 = false;
 			i++;
-			M1 = Instantiate (Zombie1, p1, Zombie1.transform.rotation)as GameObject;
+			M1 = Instantiate (Zombie1, p1, Zombie1.transform.rotation);
 		}
 
 	}
@@ -34,7 +34,7 @@ public class Lev27Script : MonoBehaviour {
 		if (h2) {
 			h2 = false;
 			j++;
-			M2 = Instantiate (zombie2, p2, zombie2.transform.rotation)as GameObject;
+			M2 = Instantiate (zombie2, p2, zombie2.transform.rotation);
 		}
 
 	}
@@ -43,7 +43,7 @@ public class Lev27Script : MonoBehaviour {
 		if (h3) {
 			h3 = false;
 			k++;
-			M3 = Instantiate (zombie3, p3, zombie3.transform.rotation)as GameObject;
+			M3 = Instantiate (zombie3, p3, zombie3.transform.rotation);
 		}
 
 	}
@@ -52,7 +52,7 @@ public class Lev27Script : MonoBehaviour {
 	{
 		if (h4) {
 			l++;
-			M4 = Instantiate (zom4, p4, zom4.transform.rotation)as GameObject;
+			M4 = Instantiate (zom4, p4, zom4.transform.rotation);
 			h4 = false;
 		}
 

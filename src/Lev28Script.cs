@@ -84,7 +84,7 @@ public class Lev28Script : MonoBehaviour {
 
 	void Instantiate_Car()
 	{
-		Dummy_car= Instantiate (Real_Car, pos, Quaternion.identity) as GameObject;	Invoke("CheckActive",0.9f);
+		Dummy_car= Instantiate (Real_Car, pos, Quaternion.identity);	Invoke("CheckActive",0.9f);
 	}
 
 	void CheckActive()

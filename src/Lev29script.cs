@@ -84,7 +84,7 @@ public class Lev29script : MonoBehaviour {
 	{
 		if (a) {
 			a = false;
-			Makegob1 = Instantiate (z1, p1, z1.transform.rotation)as GameObject;
+			Makegob1 = Instantiate (z1, p1, z1.transform.rotation);
 			p++;
 		}
 	}
@@ -93,7 +93,7 @@ public class Lev29script : MonoBehaviour {
 	{
 		if (b) {
 			b = false;
-			Makegob2 = Instantiate (z2, p2, z2.transform.rotation)as GameObject;
+			Makegob2 = Instantiate (z2, p2, z2.transform.rotation);
 			q++;
 		}
 	}
@@ -102,7 +102,7 @@ public class Lev29script : MonoBehaviour {
 	{
 		if (c) {
 			c = false;
-			Makegob3 = Instantiate (z3, p3, z3.transform.rotation)as GameObject;
+			Makegob3 = Instantiate (z3, p3, z3.transform.rotation);
 			r++;
 		}
 	}
@@ -111,7 +111,7 @@ public class Lev29script : MonoBehaviour {
 	{
 		if (d) {
 			d = false;
-			Makegob4 = Instantiate (z4, p4, z4.transform.rotation)as GameObject;
+			Makegob4 = Instantiate (z4, p4, z4.transform.rotation);
 			s++;
 		}
 	}
@@ -120,7 +120,7 @@ public class Lev29script : MonoBehaviour {
 	{
 		if (e) {
 			e = false;
-			Makegob5 = Instantiate (Z5, p5, Z5.transform.rotation)as GameObject;
+			Makegob5 = Instantiate (Z5, p5, Z5.transform.rotation);
 			t++;
 		}
 	}

@@ -90,7 +90,7 @@ public class Lev30Script : MonoBehaviour {
 		if (a) {
 			i++;
 			a = false;
-			mk1 = Instantiate (Z1, p1, Z1.transform.rotation)as GameObject;
+			mk1 = Instantiate (Z1, p1, Z1.transform.rotation);
 		}
 	}
 
@@ -99,7 +99,7 @@ public class Lev30Script : MonoBehaviour {
 		if (b) {
 			j++;
 			b = false;
-			mk2 = Instantiate (Z2, p2, Z2.transform.rotation)as GameObject;
+			mk2 = Instantiate (Z2, p2, Z2.transform.rotation);
 		}
 	}
 	bool A,B,C,D,E,F,G,H,I,J,lvl;

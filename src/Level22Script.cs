@@ -51,7 +51,7 @@ public class Level22Script : MonoBehaviour
 		int num2 = 0;
 		while (num2 < Enemy.Length)
 		{
-			MakeGameObject[num2] = (GameObject)Object.Instantiate(Enemy[num2], Place_Pos[num2], Enemy[num2].transform.rotation);
+			MakeGameObject[num2] = Instantiate(Enemy[num2], Place_Pos[num2], Enemy[num2].transform.rotation);
 			num2++;
 		}
 		Invoke("StopIns", comezombiestime);
@@ -84,7 +84,7 @@ public class Level22Script : MonoBehaviour
 			{
 				if (MakeGameObject[i] == null)
 				{
-					MakeGameObject[i] = (GameObject)Object.Instantiate(Enemy[i], Place_Pos[i], Enemy[i].transform.rotation);
+					MakeGameObject[i] = Instantiate(Enemy[i], Place_Pos[i], Enemy[i].transform.rotation);
 				}
 			}
 		}
@@ -92,10 +92,10 @@ public class Level22Script : MonoBehaviour
 		{
 			if (!once)
 			{
-				b1 = (GameObject)Object.Instantiate(BossZombie, bigzom1place, Quaternion.identity);
-				b2 = (GameObject)Object.Instantiate(BossZombie, bigzom2place, Quaternion.identity);
-				b3 = (GameObject)Object.Instantiate(BossZombie, bigzom3place, Quaternion.identity);
-				b4 = (GameObject)Object.Instantiate(BossZombie, bigzom4place, Quaternion.identity);
+				b1 = Instantiate(BossZombie, bigzom1place, Quaternion.identity);
+				b2 = Instantiate(BossZombie, bigzom2place, Quaternion.identity);
+				b3 = Instantiate(BossZombie, bigzom3place, Quaternion.identity);
+				b4 = Instantiate(BossZombie, bigzom4place, Quaternion.identity);
 				once = true;
 			}
 			LevelCpmCheck = true;

@@ -34,7 +34,7 @@ public class ScreenScratches : MonoBehaviour {
 			// Any inactive scratch while the blood screen shows turns its fade component on.
 			if (Zombie_Scratch_Pos_OnScreen [i].gameObject.activeSelf == false && blood_Screen.activeSelf == true) {
 
-					((BloodAttckEffect_Alpha)blood_Screen.GetComponent ("BloodAttckEffect_Alpha")).enabled = true;
+					blood_Screen.GetComponent<BloodAttckEffect_Alpha> ().enabled = true;
 
 				}
 			}

@@ -64,7 +64,7 @@ public class TumorZomScript : MonoBehaviour {
 
 	void TumerOnFace () {
 
-		makeGob = Instantiate (TumerFlesh, TumorFleshPlace1.transform.position, Quaternion.identity) as GameObject;
+		makeGob = Instantiate (TumerFlesh, TumorFleshPlace1.transform.position, Quaternion.identity);
 		
 		use3 = true;
 		

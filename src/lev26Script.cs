@@ -40,7 +40,7 @@ private int j;
 
 		if(a){
 			a = false;
-			mk1 = (GameObject)Instantiate(Zomb1, p1, Zomb1.transform.rotation);
+			mk1 = Instantiate(Zomb1, p1, Zomb1.transform.rotation);
 			i++;
 		}
 		
@@ -50,7 +50,7 @@ private int j;
 		
 		if(b){
 			b = false;
-			mk2 = (GameObject)Instantiate(zomb2, p2, zomb2.transform.rotation);
+			mk2 = Instantiate(zomb2, p2, zomb2.transform.rotation);
 			j++;
 		}
 		
@@ -59,7 +59,7 @@ private int j;
 		
 		if(c){
 			c = false;
-			mk3 = (GameObject)Instantiate(zomb3, p3, zomb3.transform.rotation);
+			mk3 = Instantiate(zomb3, p3, zomb3.transform.rotation);
 			k++;
 		}
 		
@@ -68,7 +68,7 @@ private int j;
 		
 		if(d){
 			d = false;
-			mk4 = (GameObject)Instantiate(zomb4, p4, zomb4.transform.rotation);
+			mk4 = Instantiate(zomb4, p4, zomb4.transform.rotation);
 			l++;
 		}
 		

@@ -9,7 +9,7 @@ public class level_Display_ : MonoBehaviour {
 
 	public void level_Display(GameObject Gob){
 	
-		Text_Level.gameObject.GetComponent<UILabel>().text = Gob.transform.name.ToString();
+		Text_Level.gameObject.GetComponent<UILabel>().text = Gob.transform.name;
 
 		if(Gob.transform.name == "1"){
 			PlayerPrefs.SetInt("Lvl",1);

@@ -39,7 +39,7 @@ public class throw_Car_MainMenu : MonoBehaviour
 
     void Instantiate_fun()
     {
-        makegob = Instantiate(car_Real, car_Real.transform.position, car_Real.transform.rotation) as GameObject;  // Here we Instantie 
+        makegob = Instantiate(car_Real, car_Real.transform.position, car_Real.transform.rotation);  // Here we Instantie 
         Invoke("Destroy", 4f); //this invoke waits 4 sec before destroying the copy and throwing again
 
     }

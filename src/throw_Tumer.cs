@@ -18,7 +18,7 @@ public class throw_Tumer : MonoBehaviour
     {
 
 
-        makegob = Instantiate(Tumer, Tumer.transform.position, Tumer.transform.rotation) as GameObject;  // Here we Instantie 
+        makegob = Instantiate(Tumer, Tumer.transform.position, Tumer.transform.rotation);  // Here we Instantie 
         Invoke("Destroy", 5f); //this invoke waits 5 sec before destroying the copy and throwing again
 
     }
