@@ -42,17 +42,13 @@ public class Level22Script : MonoBehaviour
 
 	private void Start()
 	{
-		int num = 0;
-		while (num < Enemy.Length)
+		for (int i = 0; i < Enemy.Length; i++)
 		{
-			Place_Pos[num] = new Vector3(Enemy[num].transform.position.x, Enemy[num].transform.position.y, Enemy[num].transform.position.z);
-			num++;
+			Place_Pos[i] = new Vector3(Enemy[i].transform.position.x, Enemy[i].transform.position.y, Enemy[i].transform.position.z);
 		}
-		int num2 = 0;
-		while (num2 < Enemy.Length)
+		for (int i = 0; i < Enemy.Length; i++)
 		{
-			MakeGameObject[num2] = Instantiate(Enemy[num2], Place_Pos[num2], Enemy[num2].transform.rotation);
-			num2++;
+			MakeGameObject[i] = Instantiate(Enemy[i], Place_Pos[i], Enemy[i].transform.rotation);
 		}
 		Invoke("StopIns", comezombiestime);
 	}

@@ -27,11 +27,9 @@ public class Level_Cmp_script : MonoBehaviour
 	{
 		Cf.SetActive(false);
 		Level_cmp_screen.SetActive(true);
-		int num = 0;
-		while (num < Main_Lel_Open_script.main_levL_open_Referenc.Player.Length)
+		for (int i = 0; i < Main_Lel_Open_script.main_levL_open_Referenc.Player.Length; i++)
 		{
-			Main_Lel_Open_script.main_levL_open_Referenc.Player[num].SetActive(false);
-			num++;
+			Main_Lel_Open_script.main_levL_open_Referenc.Player[i].SetActive(false);
 		}
 		mission_Coins_label.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Mission_Coins").ToString();
 		kills_zom.GetComponent<UILabel>().text = PlayerPrefs.GetInt("Kills").ToString();

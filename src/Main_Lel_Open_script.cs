@@ -28,17 +28,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		PlayerPrefs.SetInt("Total_Id_Level", 0);
 		if (PlayerPrefs.GetInt("Lvl") == 1)
 		{
-			int num = 0;
-			while (num < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num].SetActive(false);
-				num++;
+				Player[i].SetActive(false);
 			}
-			int num2 = 0;
-			while (num2 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num2].SetActive(false);
-				num2++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -46,17 +42,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 2)
 		{
-			int num3 = 0;
-			while (num3 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num3].SetActive(false);
-				num3++;
+				Player[i].SetActive(false);
 			}
-			int num4 = 0;
-			while (num4 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num4].SetActive(false);
-				num4++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -65,17 +57,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 3)
 		{
-			int num5 = 0;
-			while (num5 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num5].SetActive(false);
-				num5++;
+				Player[i].SetActive(false);
 			}
-			int num6 = 0;
-			while (num6 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num6].SetActive(false);
-				num6++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -84,17 +72,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 4)
 		{
-			int num7 = 0;
-			while (num7 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num7].SetActive(false);
-				num7++;
+				Player[i].SetActive(false);
 			}
-			int num8 = 0;
-			while (num8 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num8].SetActive(false);
-				num8++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -102,17 +86,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 5)
 		{
-			int num9 = 0;
-			while (num9 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num9].SetActive(false);
-				num9++;
+				Player[i].SetActive(false);
 			}
-			int num10 = 0;
-			while (num10 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num10].SetActive(false);
-				num10++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -121,17 +101,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 6)
 		{
-			int num11 = 0;
-			while (num11 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num11].SetActive(false);
-				num11++;
+				Player[i].SetActive(false);
 			}
-			int num12 = 0;
-			while (num12 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num12].SetActive(false);
-				num12++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -140,17 +116,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 7)
 		{
-			int num13 = 0;
-			while (num13 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num13].SetActive(false);
-				num13++;
+				Player[i].SetActive(false);
 			}
-			int num14 = 0;
-			while (num14 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num14].SetActive(false);
-				num14++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -159,17 +131,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 8)
 		{
-			int num15 = 0;
-			while (num15 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num15].SetActive(false);
-				num15++;
+				Player[i].SetActive(false);
 			}
-			int num16 = 0;
-			while (num16 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num16].SetActive(false);
-				num16++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -178,17 +146,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 9)
 		{
-			int num17 = 0;
-			while (num17 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num17].SetActive(false);
-				num17++;
+				Player[i].SetActive(false);
 			}
-			int num18 = 0;
-			while (num18 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num18].SetActive(false);
-				num18++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -196,17 +160,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 10)
 		{
-			int num19 = 0;
-			while (num19 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num19].SetActive(false);
-				num19++;
+				Player[i].SetActive(false);
 			}
-			int num20 = 0;
-			while (num20 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num20].SetActive(false);
-				num20++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -215,17 +175,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 11)
 		{
-			int num21 = 0;
-			while (num21 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num21].SetActive(false);
-				num21++;
+				Player[i].SetActive(false);
 			}
-			int num22 = 0;
-			while (num22 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num22].SetActive(false);
-				num22++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -234,17 +190,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 12)
 		{
-			int num23 = 0;
-			while (num23 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num23].SetActive(false);
-				num23++;
+				Player[i].SetActive(false);
 			}
-			int num24 = 0;
-			while (num24 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num24].SetActive(false);
-				num24++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -253,17 +205,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 13)
 		{
-			int num25 = 0;
-			while (num25 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num25].SetActive(false);
-				num25++;
+				Player[i].SetActive(false);
 			}
-			int num26 = 0;
-			while (num26 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num26].SetActive(false);
-				num26++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -271,17 +219,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 14)
 		{
-			int num27 = 0;
-			while (num27 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num27].SetActive(false);
-				num27++;
+				Player[i].SetActive(false);
 			}
-			int num28 = 0;
-			while (num28 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num28].SetActive(false);
-				num28++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -289,17 +233,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 15)
 		{
-			int num29 = 0;
-			while (num29 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num29].SetActive(false);
-				num29++;
+				Player[i].SetActive(false);
 			}
-			int num30 = 0;
-			while (num30 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num30].SetActive(false);
-				num30++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -307,17 +247,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 16)
 		{
-			int num31 = 0;
-			while (num31 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num31].SetActive(false);
-				num31++;
+				Player[i].SetActive(false);
 			}
-			int num32 = 0;
-			while (num32 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num32].SetActive(false);
-				num32++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -325,17 +261,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 17)
 		{
-			int num33 = 0;
-			while (num33 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num33].SetActive(false);
-				num33++;
+				Player[i].SetActive(false);
 			}
-			int num34 = 0;
-			while (num34 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num34].SetActive(false);
-				num34++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -344,17 +276,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 18)
 		{
-			int num35 = 0;
-			while (num35 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num35].SetActive(false);
-				num35++;
+				Player[i].SetActive(false);
 			}
-			int num36 = 0;
-			while (num36 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num36].SetActive(false);
-				num36++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -363,17 +291,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 19)
 		{
-			int num37 = 0;
-			while (num37 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num37].SetActive(false);
-				num37++;
+				Player[i].SetActive(false);
 			}
-			int num38 = 0;
-			while (num38 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num38].SetActive(false);
-				num38++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -382,17 +306,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 20)
 		{
-			int num39 = 0;
-			while (num39 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num39].SetActive(false);
-				num39++;
+				Player[i].SetActive(false);
 			}
-			int num40 = 0;
-			while (num40 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num40].SetActive(false);
-				num40++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -400,17 +320,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 21)
 		{
-			int num41 = 0;
-			while (num41 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num41].SetActive(false);
-				num41++;
+				Player[i].SetActive(false);
 			}
-			int num42 = 0;
-			while (num42 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num42].SetActive(false);
-				num42++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -419,17 +335,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 22)
 		{
-			int num43 = 0;
-			while (num43 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num43].SetActive(false);
-				num43++;
+				Player[i].SetActive(false);
 			}
-			int num44 = 0;
-			while (num44 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num44].SetActive(false);
-				num44++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -437,17 +349,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 23)
 		{
-			int num45 = 0;
-			while (num45 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num45].SetActive(false);
-				num45++;
+				Player[i].SetActive(false);
 			}
-			int num46 = 0;
-			while (num46 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num46].SetActive(false);
-				num46++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -455,17 +363,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 24)
 		{
-			int num47 = 0;
-			while (num47 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num47].SetActive(false);
-				num47++;
+				Player[i].SetActive(false);
 			}
-			int num48 = 0;
-			while (num48 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num48].SetActive(false);
-				num48++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -473,17 +377,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 25)
 		{
-			int num49 = 0;
-			while (num49 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num49].SetActive(false);
-				num49++;
+				Player[i].SetActive(false);
 			}
-			int num50 = 0;
-			while (num50 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num50].SetActive(false);
-				num50++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -492,17 +392,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 26)
 		{
-			int num51 = 0;
-			while (num51 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num51].SetActive(false);
-				num51++;
+				Player[i].SetActive(false);
 			}
-			int num52 = 0;
-			while (num52 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num52].SetActive(false);
-				num52++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -511,17 +407,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 27)
 		{
-			int num53 = 0;
-			while (num53 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num53].SetActive(false);
-				num53++;
+				Player[i].SetActive(false);
 			}
-			int num54 = 0;
-			while (num54 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num54].SetActive(false);
-				num54++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -530,17 +422,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 28)
 		{
-			int num55 = 0;
-			while (num55 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num55].SetActive(false);
-				num55++;
+				Player[i].SetActive(false);
 			}
-			int num56 = 0;
-			while (num56 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num56].SetActive(false);
-				num56++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -548,17 +436,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 29)
 		{
-			int num57 = 0;
-			while (num57 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num57].SetActive(false);
-				num57++;
+				Player[i].SetActive(false);
 			}
-			int num58 = 0;
-			while (num58 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num58].SetActive(false);
-				num58++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
@@ -566,17 +450,13 @@ public class Main_Lel_Open_script : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Lvl") == 30)
 		{
-			int num59 = 0;
-			while (num59 < Player.Length)
+			for (int i = 0; i < Player.Length; i++)
 			{
-				Player[num59].SetActive(false);
-				num59++;
+				Player[i].SetActive(false);
 			}
-			int num60 = 0;
-			while (num60 < Playerarea.Length)
+			for (int i = 0; i < Playerarea.Length; i++)
 			{
-				Playerarea[num60].SetActive(false);
-				num60++;
+				Playerarea[i].SetActive(false);
 			}
 			Player[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
 			Playerarea[PlayerPrefs.GetInt("Lvl") - 1].SetActive(true);
