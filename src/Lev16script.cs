@@ -13,9 +13,9 @@ public class Lev16script : MonoBehaviour {
     GameObject Mk1, Mk2, Mk3;
     public GameObject[] Finalzom;
     void Start() {
-        pos1 = new Vector3(Zo1.transform.position.x, Zo1.transform.position.y, Zo1.transform.position.z);
-        pos2 = new Vector3(Zo2.transform.position.x, Zo2.transform.position.y, Zo2.transform.position.z);
-        pos3 = new Vector3(Zo3.transform.position.x, Zo3.transform.position.y, Zo3.transform.position.z);
+        pos1 = Zo1.transform.position;
+        pos2 = Zo2.transform.position;
+        pos3 = Zo3.transform.position;
 
     }
     void f1() {

@@ -12,9 +12,9 @@ public class Lev18Script : MonoBehaviour {
     Vector3 position3;
     // Use this for initialization
     void Start() {
-        position1 = new Vector3(Enim1.transform.position.x, Enim1.transform.position.y, Enim1.transform.position.z);
-        position2 = new Vector3(Enim2.transform.position.x, Enim2.transform.position.y, Enim2.transform.position.z);
-        position3 = new Vector3(Enim3.transform.position.x, Enim3.transform.position.y, Enim3.transform.position.z);
+        position1 = Enim1.transform.position;
+        position2 = Enim2.transform.position;
+        position3 = Enim3.transform.position;
         Invoke("Go", 1.9f);
     }
     void Go() {

@@ -13,12 +13,12 @@ public class Lev19Script : MonoBehaviour {
     int i, j, k, Count;
     // Use this for initialization
     void Start() {
-        p1 = new Vector3(z1.transform.position.x, z1.transform.position.y, z1.transform.position.z);
-        p2 = new Vector3(z2.transform.position.x, z2.transform.position.y, z2.transform.position.z);
-        p3 = new Vector3(z3.transform.position.x, z3.transform.position.y, z3.transform.position.z);
-        p4 = new Vector3(z4.transform.position.x, z4.transform.position.y, z4.transform.position.z);
-        p5 = new Vector3(z5.transform.position.x, z5.transform.position.y, z5.transform.position.z);
-        p6 = new Vector3(z6.transform.position.x, z6.transform.position.y, z6.transform.position.z);
+        p1 = z1.transform.position;
+        p2 = z2.transform.position;
+        p3 = z3.transform.position;
+        p4 = z4.transform.position;
+        p5 = z5.transform.position;
+        p6 = z6.transform.position;
     }
 
     void Method1() {

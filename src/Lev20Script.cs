@@ -19,14 +19,14 @@ public class Lev20Script : MonoBehaviour {
 
     void Start() {
 
-        p1 = new Vector3(zom1.transform.position.x, zom1.transform.position.y, zom1.transform.position.z);
-        p2 = new Vector3(zom2.transform.position.x, zom2.transform.position.y, zom2.transform.position.z);
-        p3 = new Vector3(zom3.transform.position.x, zom3.transform.position.y, zom3.transform.position.z);
-        p4 = new Vector3(zom4.transform.position.x, zom4.transform.position.y, zom4.transform.position.z);
-        p5 = new Vector3(zom5.transform.position.x, zom5.transform.position.y, zom5.transform.position.z);
-        p6 = new Vector3(zom6.transform.position.x, zom6.transform.position.y, zom6.transform.position.z);
-        p7 = new Vector3(zom7.transform.position.x, zom7.transform.position.y, zom7.transform.position.z);
-        p8 = new Vector3(zom8.transform.position.x, zom8.transform.position.y, zom8.transform.position.z);
+        p1 = zom1.transform.position;
+        p2 = zom2.transform.position;
+        p3 = zom3.transform.position;
+        p4 = zom4.transform.position;
+        p5 = zom5.transform.position;
+        p6 = zom6.transform.position;
+        p7 = zom7.transform.position;
+        p8 = zom8.transform.position;
 
         Fm1 = zom1;
         Fm2 = zom2;

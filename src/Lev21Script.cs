@@ -18,10 +18,10 @@ public class Lev21Script : MonoBehaviour {
     MonoBehaviour jsscript;
     void Start() {
         jsscript = zomb4.GetComponent("WaypointMover") as MonoBehaviour;
-        p1 = new Vector3(Zb1.transform.position.x, Zb1.transform.position.y, Zb1.transform.position.z);
-        p2 = new Vector3(Zb2.transform.position.x, Zb2.transform.position.y, Zb2.transform.position.z);
-        p3 = new Vector3(Zb3.transform.position.x, Zb3.transform.position.y, Zb3.transform.position.z);
-        p4 = new Vector3(Zb4.transform.position.x, Zb4.transform.position.y, Zb4.transform.position.z);
+        p1 = Zb1.transform.position;
+        p2 = Zb2.transform.position;
+        p3 = Zb3.transform.position;
+        p4 = Zb4.transform.position;
     }
 
     void function1() {

@@ -15,8 +15,8 @@ public class Lev25Script : MonoBehaviour {
 	{
 		Invoke("Door_Open_Small",3);
 
-		p1 = new Vector3 (zombie1.transform.position.x, zombie1.transform.position.y, zombie1.transform.position.z);
-		p2 = new Vector3 (zombie2.transform.position.x, zombie2.transform.position.y, zombie2.transform.position.z);
+		p1 = zombie1.transform.position;
+		p2 = zombie2.transform.position;
 
 		Invoke("ShetterHugeZombie",15);
 	}

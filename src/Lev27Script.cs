@@ -12,10 +12,10 @@ public class Lev27Script : MonoBehaviour {
 
 	void Start () {
 
-		p1 = new Vector3 (Zombie1.transform.position.x, Zombie1.transform.position.y, Zombie1.transform.position.z);
-		p2 = new Vector3 (zombie2.transform.position.x, zombie2.transform.position.y, zombie2.transform.position.z);
-		p3 = new Vector3 (zombie3.transform.position.x, zombie3.transform.position.y, zombie3.transform.position.z);
-		p4 = new Vector3 (zom4.transform.position.x, zom4.transform.position.y, zom4.transform.position.z);
+		p1 = Zombie1.transform.position;
+		p2 = zombie2.transform.position;
+		p3 = zombie3.transform.position;
+		p4 = zom4.transform.position;
 
 
 	}

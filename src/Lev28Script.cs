@@ -11,7 +11,7 @@ public class Lev28Script : MonoBehaviour {
 	void Start () 
 	{
 		Invoke ("Go", 2);
-		pos = new Vector3 (Real_Car.transform.position.x, Real_Car.transform.position.y, Real_Car.transform.position.z);
+		pos = Real_Car.transform.position;
 	}
 
 	void Go()

@@ -15,11 +15,11 @@ public class Lev29script : MonoBehaviour {
 	void Start () {
 		Invoke ("NormalBuses", 3);
 
-		p1 = new Vector3 (z1.transform.position.x, z1.transform.position.y, z1.transform.position.z);
-		p2 = new Vector3 (z2.transform.position.x, z2.transform.position.y, z2.transform.position.z);
-		p3 = new Vector3 (z3.transform.position.x, z3.transform.position.y, z3.transform.position.z);
-		p4 = new Vector3 (z4.transform.position.x, z4.transform.position.y, z4.transform.position.z);
-		p5 = new Vector3 (Z5.transform.position.x, Z5.transform.position.y, Z5.transform.position.z);
+		p1 = z1.transform.position;
+		p2 = z2.transform.position;
+		p3 = z3.transform.position;
+		p4 = z4.transform.position;
+		p5 = Z5.transform.position;
 	}
 
 	void Stop_normalBuses()

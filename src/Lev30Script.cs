@@ -12,8 +12,8 @@ public class Lev30Script : MonoBehaviour {
 		Invoke ("Door_1", 4.5f);
 		Invoke ("Door_2", 2);
 
-		p1 = new Vector3 (Z1.transform.position.x, Z1.transform.position.y, Z1.transform.position.z);
-		p2 = new Vector3 (Z2.transform.position.x, Z2.transform.position.y, Z2.transform.position.z);
+		p1 = Z1.transform.position;
+		p2 = Z2.transform.position;
 	}
 
 	void Door_1()

@@ -44,7 +44,7 @@ public class Level22Script : MonoBehaviour
 	{
 		for (int i = 0; i < Enemy.Length; i++)
 		{
-			Place_Pos[i] = new Vector3(Enemy[i].transform.position.x, Enemy[i].transform.position.y, Enemy[i].transform.position.z);
+			Place_Pos[i] = Enemy[i].transform.position;
 		}
 		for (int i = 0; i < Enemy.Length; i++)
 		{

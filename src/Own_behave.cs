@@ -9,7 +9,7 @@ public class Own_behave : MonoBehaviour {
 			if(!once)
 			{
 				once = true;
-				ownpos = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
+				ownpos = gameObject.transform.position;
 			}
 
 		Invoke ("On",val);

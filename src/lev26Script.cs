@@ -30,10 +30,10 @@ private int j;
 	
 
 	void Start () {
-		p1 = new Vector3(Zomb1.transform.position.x,Zomb1.transform.position.y,Zomb1.transform.position.z);
-		p2 = new Vector3(zomb2.transform.position.x,zomb2.transform.position.y,zomb2.transform.position.z);
-		p3 = new Vector3(zomb3.transform.position.x,zomb3.transform.position.y,zomb3.transform.position.z);
-		p4 = new Vector3(zomb4.transform.position.x,zomb4.transform.position.y,zomb4.transform.position.z);
+		p1 = Zomb1.transform.position;
+		p2 = zomb2.transform.position;
+		p3 = zomb3.transform.position;
+		p4 = zomb4.transform.position;
 	}
 	
 	void f1(){
