@@ -8,12 +8,12 @@ public class BossAttackscreen : MonoBehaviour {
 		
 		if(gameObject.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Kill"))
 		{
-			idle ();
+			QueueScratch();
 		}
 	
 	}
 	
-	void idle()
+	void QueueScratch()
 	{
 		// The guard stops the per-frame Kill check from queueing more than one scratch; ScratchS
 		// clears it after 1.5 s.

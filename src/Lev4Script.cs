@@ -10,11 +10,11 @@ public class Lev4Script : MonoBehaviour {
 	{
 		if (BossZom1 == null && !one) {
 			one = true;
-			Invoke("Claryty",1.5f);
+			Invoke("WalkToSecond",1.5f);
 		}
 		if (BossZom2 == null && !second) {
 			second = true;
-			Invoke("Slow",1.5f);
+			Invoke("WalkToThird",1.5f);
 		}
 		if (BossZom3 == null && !l) 
 		{
@@ -30,7 +30,7 @@ public class Lev4Script : MonoBehaviour {
 		Level_Cmp_script.levelcmp_ref.Display_Scrore();
 	}
 
-	void Slow()
+	void WalkToThird()
 	{
 		playerMain.GetComponent<LevOnePlayer>().Go ();
 		Invoke ("StopPlayer", 2);
@@ -41,7 +41,7 @@ public class Lev4Script : MonoBehaviour {
 		playerMain.GetComponent<LevOnePlayer>().Stop();
 		OnThird ();
 	}
-	void Claryty()
+	void WalkToSecond()
 	{
 		playerMain.GetComponent<LevOnePlayer>().Go ();
 		Invoke ("StopMain", 5);

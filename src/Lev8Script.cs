@@ -115,7 +115,7 @@ public class Lev8Script : MonoBehaviour {
 
 	bool Conv;
 
-	bool error;
+	bool gateClosed;
 
 	bool Attack2;
 
@@ -437,7 +437,7 @@ public class Lev8Script : MonoBehaviour {
 	void CloseGate()
 	{
 		
-		if(!error)
+		if(!gateClosed)
 		{
 
 			
@@ -459,7 +459,7 @@ public class Lev8Script : MonoBehaviour {
 			Invoke("LiftUp", 4f);
 			
 
-			error = true;
+			gateClosed = true;
 
 			
 		}

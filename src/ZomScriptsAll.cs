@@ -12,13 +12,13 @@ public class ZomScriptsAll : MonoBehaviour {
 	
 		if(gameObject.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Kill")){
 			
-			idle();
+			QueueScratch();
 		}
 	}
 
 	//below Functions or methods are for Screen UI Screatches positions
 
-	void idle(){
+	void QueueScratch(){
 		if(!scratch){
 			scratch = true;
 			Invoke("ScratchS",Scratch_Cmg_Speed);
