@@ -6,6 +6,6 @@ public class LookAt : MonoBehaviour
 
 	private void Update()
 	{
-		base.transform.LookAt(look.transform.position);
+		transform.LookAt(look.transform.position);
 	}
 }
